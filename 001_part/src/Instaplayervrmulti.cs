@@ -300,8 +300,7 @@ public class Instaplayervrmulti : MonoBehaviour
             string2.GetComponent<Renderer>().material = elementracchetta[10];
         }
         // This hides the racket of the hand not chosen: Choosehand 1 hides racchettadx, any other
-        // value hides racchettasx. Neither method sets a racket active again, so a racket hidden
-        // by an earlier call stays hidden.
+        // value hides racchettasx. ChangeOutfit later shows the racket of the opponent's hand.
         if (PlayerPrefs.GetInt("Choosehand") == 1)
         {
                 racchettadx.active = false;
@@ -487,15 +486,17 @@ public class Instaplayervrmulti : MonoBehaviour
             racchettasx.GetComponent<Renderer>().material = elementracchetta[8];
             racchettadx.GetComponent<Renderer>().material = elementracchetta[8];
         }
-        // This hides one hand racket by the opponent's hand but shows neither one again. If Awake
-        // already hid the other racket, the opponent ends up with no visible racket.
+        // This shows the racket of the opponent's hand and hides the other, whichever one Awake
+        // hid.
         if (PlayerPrefs.GetInt("ChoosehandOpponent") == 1)
         {
             racchettadx.active = false;
+            racchettasx.active = true;
         }
         else
         {
             racchettasx.active = false;
+            racchettadx.active = true;
         }
     }
 }
