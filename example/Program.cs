@@ -80,7 +80,7 @@ public static class Program
 				field.SetValue(avatar, new GameObject(field.Name).transform);
 			}
 		}
-		foreach (GameObject part in new[] { avatar.body1, avatar.pelle1, avatar.racchetta, avatar.racchettasx, avatar.racchettadx, avatar.string1, avatar.string2 })
+		foreach (GameObject part in DressedParts(avatar))
 		{
 			part.AddComponent<Renderer>();
 		}
@@ -115,6 +115,18 @@ public static class Program
 		return new[] { avatar.testa11, avatar.testa21, avatar.testa31, avatar.testa41, avatar.testa51, avatar.testa61, avatar.testa71, avatar.testa81, avatar.testa91, avatar.testa101 };
 	}
 
+	/// <summary>The parts that carry a plain Renderer and get a material.</summary>
+	public static GameObject[] DressedParts(Instaplayervrmulti avatar)
+	{
+		return new[] { avatar.pelle1, avatar.body1, avatar.racchetta, avatar.racchettasx, avatar.racchettadx, avatar.string1, avatar.string2 };
+	}
+
+	/// <summary>The names of the face parts and testaN1 meshes that are enabled.</summary>
+	public static string ShownHeadMeshes(Instaplayervrmulti avatar)
+	{
+		return string.Join(", ", FaceParts(avatar).Concat(Heads(avatar)).Where(part => part.GetComponent<SkinnedMeshRenderer>().enabled).Select(part => part.name));
+	}
+
 	public static string MaterialName(GameObject part)
 	{
 		return part.GetComponent<Renderer>().material?.name ?? "none";
@@ -131,9 +143,8 @@ public static class Program
 		{
 			Console.WriteLine("  " + mock.gameObject.name + ": parent " + mock.parent.gameObject.name + ", localPosition " + mock.localPosition + ", localEulerAngles " + mock.localEulerAngles);
 		}
-		IEnumerable<GameObject> shown = FaceParts(avatar).Concat(Heads(avatar)).Where(part => part.GetComponent<SkinnedMeshRenderer>().enabled);
-		Console.WriteLine("  head meshes shown: " + string.Join(", ", shown.Select(part => part.name)));
-		foreach (GameObject part in new[] { avatar.pelle1, avatar.body1, avatar.racchetta, avatar.racchettasx, avatar.racchettadx, avatar.string1, avatar.string2 })
+		Console.WriteLine("  head meshes shown: " + ShownHeadMeshes(avatar));
+		foreach (GameObject part in DressedParts(avatar))
 		{
 			Console.WriteLine("  " + part.name + " material: " + MaterialName(part));
 		}

@@ -1,6 +1,4 @@
 using System;
-using System.Linq;
-using UnityEngine;
 using Xunit;
 
 // PlayerPrefs and SteamVR_Input are shared state.
@@ -19,11 +17,6 @@ public class AvatarTests
 		return avatar;
 	}
 
-	private static string Shown(Instaplayervrmulti avatar)
-	{
-		return string.Join(",", Program.FaceParts(avatar).Concat(Program.Heads(avatar)).Where(part => part.GetComponent<SkinnedMeshRenderer>().enabled).Select(part => part.name));
-	}
-
 	[Fact]
 	public void AwakeDressesThePlayer()
 	{
@@ -33,7 +26,7 @@ public class AvatarTests
 		Assert.Equal(-2.78f, avatar.trackermocksx.localPosition.y);
 		Assert.Equal(-125.94f, avatar.trackermocksx.localEulerAngles.z);
 		Assert.Equal("controllersx", avatar.trackermockdx.parent.gameObject.name);
-		Assert.Equal("testa31", Shown(avatar));
+		Assert.Equal("testa31", Program.ShownHeadMeshes(avatar));
 		Assert.Equal("pelle3", Program.MaterialName(avatar.pelle1));
 		Assert.Equal("body1", Program.MaterialName(avatar.body1));
 		Assert.Equal("racchetta2", Program.MaterialName(avatar.racchetta));
@@ -54,7 +47,7 @@ public class AvatarTests
 		Assert.Equal("controllersx", avatar.trackermocksx.parent.gameObject.name);
 		Assert.Equal("controllertracker", avatar.trackermockdx.parent.gameObject.name);
 		Assert.Equal(0.75f, avatar.trackermockdx.localPosition.x);
-		Assert.Equal("testa71", Shown(avatar));
+		Assert.Equal("testa71", Program.ShownHeadMeshes(avatar));
 		Assert.Equal("pelle7", Program.MaterialName(avatar.pelle1));
 		Assert.Equal("body2", Program.MaterialName(avatar.body1));
 		Assert.Equal("racchetta2", Program.MaterialName(avatar.racchetta));
@@ -86,15 +79,15 @@ public class AvatarTests
 	public void HeadZeroIsTheFacePartsAndOtherHeadsReplaceThem()
 	{
 		Instaplayervrmulti avatar = Awake("testaMulti=0", "testaOpponent=4");
-		Assert.Equal("capmedio1,occhi1,fascia1,faccia1", Shown(avatar));
+		Assert.Equal("capmedio1, occhi1, fascia1, faccia1", Program.ShownHeadMeshes(avatar));
 		Assert.Equal("pelle0", Program.MaterialName(avatar.pelle1));
 
 		avatar.ChangeOutfit();
-		Assert.Equal("testa41", Shown(avatar));
+		Assert.Equal("testa41", Program.ShownHeadMeshes(avatar));
 
 		Program.SavePrefs("testaOpponent=0");
 		avatar.ChangeOutfit();
-		Assert.Equal("capmedio1,occhi1,fascia1,faccia1", Shown(avatar));
+		Assert.Equal("capmedio1, occhi1, fascia1, faccia1", Program.ShownHeadMeshes(avatar));
 		Assert.Equal("pelle0", Program.MaterialName(avatar.pelle1));
 	}
 
@@ -102,7 +95,7 @@ public class AvatarTests
 	public void HeadOrRacketOutOfRangeLeavesTheSceneAsItWas()
 	{
 		Instaplayervrmulti avatar = Awake("testaMulti=11", "racchettaMulti=9");
-		Assert.Equal("capmedio1,occhi1,fascia1,faccia1", Shown(avatar));
+		Assert.Equal("capmedio1, occhi1, fascia1, faccia1", Program.ShownHeadMeshes(avatar));
 		Assert.Equal("none", Program.MaterialName(avatar.pelle1));
 		Assert.Equal("none", Program.MaterialName(avatar.racchetta));
 		Assert.Equal("none", Program.MaterialName(avatar.racchettasx));
