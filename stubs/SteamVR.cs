@@ -1,5 +1,5 @@
 // Stand-in for the VR input plugin (namespace Valve.VR), which cannot be had here. It holds only
-// what 002_ValveVR/src/Actions.cs calls: actions and action sets known by their paths, and the
+// what src/Valve/VR/Actions.cs calls: actions and action sets known by their paths, and the
 // lists and Preinitialize steps of SteamVR_Input. No VR device is read.
 using System.Collections.Generic;
 
