@@ -140,13 +140,13 @@ namespace Valve.VR
 		{
 			// Each path has the form "/actions/<set>/<in or out>/<name>", and its set part must
 			// match one of the paths created in StartPreInitActionSets.
-			p_default_TouchPad = ((SteamVR_Action_Boolean)(SteamVR_Action.Create<SteamVR_Action_Boolean>("/actions/default/in/TouchPad")));
-			p_default_TouchPos = ((SteamVR_Action_Vector2)(SteamVR_Action.Create<SteamVR_Action_Vector2>("/actions/default/in/TouchPos")));
-			p_default_Menu = ((SteamVR_Action_Boolean)(SteamVR_Action.Create<SteamVR_Action_Boolean>("/actions/default/in/Menu")));
-			p_default_Trigger = ((SteamVR_Action_Boolean)(SteamVR_Action.Create<SteamVR_Action_Boolean>("/actions/default/in/Trigger")));
-			p_default_Pose = ((SteamVR_Action_Pose)(SteamVR_Action.Create<SteamVR_Action_Pose>("/actions/default/in/Pose")));
-			p_default_Haptic = ((SteamVR_Action_Vibration)(SteamVR_Action.Create<SteamVR_Action_Vibration>("/actions/default/out/Haptic")));
-			p_mixedreality_ExternalCamera = ((SteamVR_Action_Pose)(SteamVR_Action.Create<SteamVR_Action_Pose>("/actions/mixedreality/in/ExternalCamera")));
+			p_default_TouchPad = SteamVR_Action.Create<SteamVR_Action_Boolean>("/actions/default/in/TouchPad");
+			p_default_TouchPos = SteamVR_Action.Create<SteamVR_Action_Vector2>("/actions/default/in/TouchPos");
+			p_default_Menu = SteamVR_Action.Create<SteamVR_Action_Boolean>("/actions/default/in/Menu");
+			p_default_Trigger = SteamVR_Action.Create<SteamVR_Action_Boolean>("/actions/default/in/Trigger");
+			p_default_Pose = SteamVR_Action.Create<SteamVR_Action_Pose>("/actions/default/in/Pose");
+			p_default_Haptic = SteamVR_Action.Create<SteamVR_Action_Vibration>("/actions/default/out/Haptic");
+			p_mixedreality_ExternalCamera = SteamVR_Action.Create<SteamVR_Action_Pose>("/actions/mixedreality/in/ExternalCamera");
 		}
 		#endregion
 		
@@ -172,8 +172,8 @@ namespace Valve.VR
 		
 		private static void StartPreInitActionSets()
 		{
-			p__default = ((SteamVR_Input_ActionSet_default)(SteamVR_ActionSet.Create<SteamVR_Input_ActionSet_default>("/actions/default")));
-			p_mixedreality = ((SteamVR_Input_ActionSet_mixedreality)(SteamVR_ActionSet.Create<SteamVR_Input_ActionSet_mixedreality>("/actions/mixedreality")));
+			p__default = SteamVR_ActionSet.Create<SteamVR_Input_ActionSet_default>("/actions/default");
+			p_mixedreality = SteamVR_ActionSet.Create<SteamVR_Input_ActionSet_mixedreality>("/actions/mixedreality");
 			// The public getters are used here, so this array holds copies rather than the stored
 			// fields themselves.
 			SteamVR_Input.actionSets = new SteamVR_ActionSet[] {_default, mixedreality};
