@@ -1,5 +1,3 @@
-using UnityEngine;
-using Valve.VR;
 namespace Valve.VR
 {
 	/// <summary>
@@ -38,7 +36,6 @@ namespace Valve.VR
 
 namespace Valve.VR
 {
-	using UnityEngine;
 	
 	/// <summary>
 	/// Each action and action set is stored once in a private static field and is read only through
