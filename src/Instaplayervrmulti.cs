@@ -227,9 +227,9 @@ public class Instaplayervrmulti : MonoBehaviour
         // all racket and string materials unchanged.
         if (racket == 0)
         {
-            racchetta.GetComponent<Renderer>().material = elementracchetta[0];
-            racchettasx.GetComponent<Renderer>().material = elementracchetta[0];
-            racchettadx.GetComponent<Renderer>().material = elementracchetta[0];
+            racchetta.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettasx.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettadx.GetComponent<Renderer>().material = elementracchetta[racket];
             // The strings always get slots 11 and 10 whatever racket is chosen. Those slots must
             // not hold a racket frame material.
             string1.GetComponent<Renderer>().material = elementracchetta[11];
@@ -237,65 +237,65 @@ public class Instaplayervrmulti : MonoBehaviour
         }
         if (racket == 1)
         {
-            racchetta.GetComponent<Renderer>().material = elementracchetta[1];
-            racchettasx.GetComponent<Renderer>().material = elementracchetta[1];
-            racchettadx.GetComponent<Renderer>().material = elementracchetta[1];
+            racchetta.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettasx.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettadx.GetComponent<Renderer>().material = elementracchetta[racket];
             string1.GetComponent<Renderer>().material = elementracchetta[11];
             string2.GetComponent<Renderer>().material = elementracchetta[10];
         }
         if (racket == 2)
         {
-            racchetta.GetComponent<Renderer>().material = elementracchetta[2];
-            racchettasx.GetComponent<Renderer>().material = elementracchetta[2];
-            racchettadx.GetComponent<Renderer>().material = elementracchetta[2];
+            racchetta.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettasx.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettadx.GetComponent<Renderer>().material = elementracchetta[racket];
             string1.GetComponent<Renderer>().material = elementracchetta[11];
             string2.GetComponent<Renderer>().material = elementracchetta[10];
         }
         if (racket == 3)
         {
-            racchetta.GetComponent<Renderer>().material = elementracchetta[3];
-            racchettasx.GetComponent<Renderer>().material = elementracchetta[3];
-            racchettadx.GetComponent<Renderer>().material = elementracchetta[3];
+            racchetta.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettasx.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettadx.GetComponent<Renderer>().material = elementracchetta[racket];
             string1.GetComponent<Renderer>().material = elementracchetta[11];
             string2.GetComponent<Renderer>().material = elementracchetta[10];
         }
         if (racket == 4)
         {
-            racchetta.GetComponent<Renderer>().material = elementracchetta[4];
-            racchettasx.GetComponent<Renderer>().material = elementracchetta[4];
-            racchettadx.GetComponent<Renderer>().material = elementracchetta[4];
+            racchetta.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettasx.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettadx.GetComponent<Renderer>().material = elementracchetta[racket];
             string1.GetComponent<Renderer>().material = elementracchetta[11];
             string2.GetComponent<Renderer>().material = elementracchetta[10];
         }
         if (racket == 5)
         {
-            racchetta.GetComponent<Renderer>().material = elementracchetta[5];
-            racchettasx.GetComponent<Renderer>().material = elementracchetta[5];
-            racchettadx.GetComponent<Renderer>().material = elementracchetta[5];
+            racchetta.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettasx.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettadx.GetComponent<Renderer>().material = elementracchetta[racket];
             string1.GetComponent<Renderer>().material = elementracchetta[11];
             string2.GetComponent<Renderer>().material = elementracchetta[10];
         }
         if (racket == 6)
         {
-            racchetta.GetComponent<Renderer>().material = elementracchetta[6];
-            racchettasx.GetComponent<Renderer>().material = elementracchetta[6];
-            racchettadx.GetComponent<Renderer>().material = elementracchetta[6];
+            racchetta.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettasx.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettadx.GetComponent<Renderer>().material = elementracchetta[racket];
             string1.GetComponent<Renderer>().material = elementracchetta[11];
             string2.GetComponent<Renderer>().material = elementracchetta[10];
         }
         if (racket == 7)
         {
-            racchetta.GetComponent<Renderer>().material = elementracchetta[7];
-            racchettasx.GetComponent<Renderer>().material = elementracchetta[7];
-            racchettadx.GetComponent<Renderer>().material = elementracchetta[7];
+            racchetta.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettasx.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettadx.GetComponent<Renderer>().material = elementracchetta[racket];
             string1.GetComponent<Renderer>().material = elementracchetta[11];
             string2.GetComponent<Renderer>().material = elementracchetta[10];
         }
         if (racket == 8)
         {
-            racchetta.GetComponent<Renderer>().material = elementracchetta[8];
-            racchettasx.GetComponent<Renderer>().material = elementracchetta[8];
-            racchettadx.GetComponent<Renderer>().material = elementracchetta[8];
+            racchetta.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettasx.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettadx.GetComponent<Renderer>().material = elementracchetta[racket];
             string1.GetComponent<Renderer>().material = elementracchetta[11];
             string2.GetComponent<Renderer>().material = elementracchetta[10];
         }
@@ -443,48 +443,48 @@ public class Instaplayervrmulti : MonoBehaviour
         // materials set in Awake.
         if (racket == 0)
         {
-            racchettasx.GetComponent<Renderer>().material = elementracchetta[0];
-            racchettadx.GetComponent<Renderer>().material = elementracchetta[0];
+            racchettasx.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettadx.GetComponent<Renderer>().material = elementracchetta[racket];
         }
         if (racket == 1)
         {
-            racchettasx.GetComponent<Renderer>().material = elementracchetta[1];
-            racchettadx.GetComponent<Renderer>().material = elementracchetta[1];
+            racchettasx.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettadx.GetComponent<Renderer>().material = elementracchetta[racket];
         }
         if (racket == 2)
         {
-            racchettasx.GetComponent<Renderer>().material = elementracchetta[2];
-            racchettadx.GetComponent<Renderer>().material = elementracchetta[2];
+            racchettasx.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettadx.GetComponent<Renderer>().material = elementracchetta[racket];
         }
         if (racket == 3)
         {
-            racchettasx.GetComponent<Renderer>().material = elementracchetta[3];
-            racchettadx.GetComponent<Renderer>().material = elementracchetta[3];
+            racchettasx.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettadx.GetComponent<Renderer>().material = elementracchetta[racket];
         }
         if (racket == 4)
         {
-            racchettasx.GetComponent<Renderer>().material = elementracchetta[4];
-            racchettadx.GetComponent<Renderer>().material = elementracchetta[4];
+            racchettasx.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettadx.GetComponent<Renderer>().material = elementracchetta[racket];
         }
         if (racket == 5)
         {
-            racchettasx.GetComponent<Renderer>().material = elementracchetta[5];
-            racchettadx.GetComponent<Renderer>().material = elementracchetta[5];
+            racchettasx.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettadx.GetComponent<Renderer>().material = elementracchetta[racket];
         }
         if (racket == 6)
         {
-            racchettasx.GetComponent<Renderer>().material = elementracchetta[6];
-            racchettadx.GetComponent<Renderer>().material = elementracchetta[6];
+            racchettasx.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettadx.GetComponent<Renderer>().material = elementracchetta[racket];
         }
         if (racket == 7)
         {
-            racchettasx.GetComponent<Renderer>().material = elementracchetta[7];
-            racchettadx.GetComponent<Renderer>().material = elementracchetta[7];
+            racchettasx.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettadx.GetComponent<Renderer>().material = elementracchetta[racket];
         }
         if (racket == 8)
         {
-            racchettasx.GetComponent<Renderer>().material = elementracchetta[8];
-            racchettadx.GetComponent<Renderer>().material = elementracchetta[8];
+            racchettasx.GetComponent<Renderer>().material = elementracchetta[racket];
+            racchettadx.GetComponent<Renderer>().material = elementracchetta[racket];
         }
         // This shows the racket of the opponent's hand and hides the other, whichever one Awake
         // hid.
